@@ -102,7 +102,7 @@ namespace IMMIS
         public DBOperation()
         {
             str_M_DBConnect = String.Format("Provider = SQLOLEDB; Persist Security Info=False; Data Source = {0}; initial catalog = {1}; User ID = {2}; Password = {3};",
-                                                                        str_Con_IP, str_Con_DB, str_Con_UID, str_Con_Password);
+                                                                        System.Configuration.ConfigurationManager.AppSettings["DBServer"], str_Con_DB, str_Con_UID, str_Con_Password);
         }
 
         /// <summary>
@@ -1826,8 +1826,8 @@ namespace IMMIS
                 // refers to the lowest tree level. For example, if the chosen top level has one
                 // second-level node with children 7 and 9, the result is " and t1.areaid in
                 // (7,9)". If none of its second-level nodes has children, str_Area stays empty and
-                // Substring(0, -1) throws.
-                return " and t1.areaid in (" + str_Area.Substring(0, str_Area.Length - 1) + ")";
+                // the query matches no rows.
+                return str_Area == "" ? " and t1.areaid = -1" : " and t1.areaid in (" + str_Area.Substring(0, str_Area.Length - 1) + ")";
             }
 
             if (cb3.Items.Count == 1)
@@ -1847,8 +1847,8 @@ namespace IMMIS
                     }
                 }
                 // Lists every third-level value under the chosen second-level node. If that node
-                // has no children, Substring receives -1 and throws.
-                return " and t1.areaid in (" + str_Area.Substring(0, str_Area.Length - 1) + ")";
+                // has no children, the query matches no rows.
+                return str_Area == "" ? " and t1.areaid = -1" : " and t1.areaid in (" + str_Area.Substring(0, str_Area.Length - 1) + ")";
             }
 
             // Here a specific third-level entry is selected. If its text is not found, GetValue3

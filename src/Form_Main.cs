@@ -41,6 +41,7 @@ namespace IMMIS
 
        
         string str_M_SQL = "";       
+        ArrayList AL_M_Param = new ArrayList();
         ArrayList AL_Data1 = new ArrayList();
         ArrayList AL_Data2 = new ArrayList();
         ArrayList AL_Data3 = new ArrayList();
@@ -336,9 +337,8 @@ namespace IMMIS
                 base.WndProc(ref m);
                 return;
             }
-            // WParam is cast straight to int for the comparison, so only its low 32 bits are
-            // compared.
-            int num = (int)m.WParam;
+            // Only the low 32 bits of WParam are compared; a 64-bit value is truncated, not checked.
+            int num = unchecked((int)m.WParam.ToInt64());
             if (num != 61728)
             {
                 base.WndProc(ref m);
@@ -401,12 +401,12 @@ namespace IMMIS
 
             // Both filter ranges default to the last seven days, ending today. For example,
             // opening on the 10th sets the start to the 3rd.
-            dateTimePicker2.Text = System.DateTime.Now.ToString();
-            dateTimePicker1.Text = System.DateTime.Now.AddDays(-7).ToString();
+            dateTimePicker2.Value = System.DateTime.Now;
+            dateTimePicker1.Value = System.DateTime.Now.AddDays(-7);
 
 
-            dateTimePicker3.Text = System.DateTime.Now.ToString();
-            dateTimePicker4.Text = System.DateTime.Now.AddDays(-7).ToString();
+            dateTimePicker3.Value = System.DateTime.Now;
+            dateTimePicker4.Value = System.DateTime.Now.AddDays(-7);
 
 
             #endregion
@@ -506,6 +506,11 @@ namespace IMMIS
 
             OleDbConnection SQLconnection = new OleDbConnection(DBO.str_M_DBConnect);
             OleDbDataAdapter Data_Adapter = new OleDbDataAdapter(str_M_SQL, SQLconnection);
+            foreach (object obj in AL_M_Param)
+            {
+                Data_Adapter.SelectCommand.Parameters.AddWithValue("@Param", obj);
+            }
+            AL_M_Param.Clear();
 
            
             // Clear empties the rows but keeps the tables, so the result is always read from

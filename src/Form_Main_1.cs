@@ -5,9 +5,6 @@ using System.Security;
 using System.Data.OleDb;
 using System.Management;
 using DevComponents.DotNetBar;
-using DevComponents.AdvTree;
-using DevComponents.Editors.DateTimeAdv;
-using DevComponents.DotNetBar.Validator;
 
 
 
