@@ -542,8 +542,8 @@ namespace IMMIS
             }
         }
 
-        //通用的数据库操作方法
-        public bool DBOperations(string str_SQL, string str_Title)
+        //通用的数据库操作方法,值以?参数依次传入
+        public bool DBOperations(string str_SQL, string str_Title, params object[] obj_Param)
         {
 
 
@@ -553,6 +553,10 @@ namespace IMMIS
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             myCommand.CommandText = str_SQL;
+            foreach (object obj in obj_Param)
+            {
+                myCommand.Parameters.AddWithValue("@Param", obj);
+            }
             try
             {
                 if (myCommand.ExecuteNonQuery() > 0)
@@ -579,8 +583,8 @@ namespace IMMIS
             }
         }
 
-        //通用的数据库操作方法
-        public bool DBOperationN(string str_SQL)
+        //通用的数据库操作方法,值以?参数依次传入
+        public bool DBOperationN(string str_SQL, params object[] obj_Param)
         {
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
             myConnection.Open();
@@ -588,6 +592,10 @@ namespace IMMIS
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             myCommand.CommandText = str_SQL;
+            foreach (object obj in obj_Param)
+            {
+                myCommand.Parameters.AddWithValue("@Param", obj);
+            }
             try
             {
                 if (myCommand.ExecuteNonQuery() > 0)

@@ -1403,29 +1403,29 @@ namespace IMMIS
             // radioButton3
             //
             this.radioButton3.Checked = true;
-            this.radioButton3.AutoSize = true;
             this.radioButton3.Location = new System.Drawing.Point(10, 18);
+            this.radioButton3.Size = new System.Drawing.Size(55, 20);
             this.radioButton3.Text = "开阀";
             this.radioButton3.Name = "radioButton3";
             //
             // radioButton4
             //
-            this.radioButton4.AutoSize = true;
             this.radioButton4.Location = new System.Drawing.Point(70, 18);
+            this.radioButton4.Size = new System.Drawing.Size(55, 20);
             this.radioButton4.Text = "关阀";
             this.radioButton4.Name = "radioButton4";
             //
             // radioButton5
             //
-            this.radioButton5.AutoSize = true;
             this.radioButton5.Location = new System.Drawing.Point(130, 18);
+            this.radioButton5.Size = new System.Drawing.Size(55, 20);
             this.radioButton5.Text = "重置";
             this.radioButton5.Name = "radioButton5";
             //
             // radioButton1
             //
-            this.radioButton1.AutoSize = true;
             this.radioButton1.Location = new System.Drawing.Point(190, 18);
+            this.radioButton1.Size = new System.Drawing.Size(55, 20);
             this.radioButton1.Text = "校时";
             this.radioButton1.Name = "radioButton1";
             //
@@ -1803,8 +1803,6 @@ namespace IMMIS
             //
             // Form_Main
             //
-            this.AutoScaleDimensions = new System.Drawing.SizeF(7F, 17F);
-            this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.ClientSize = new System.Drawing.Size(1100, 700);
             this.Controls.Add(this.panel1);
             this.Controls.Add(this.statusStrip1);

@@ -806,6 +806,546 @@ namespace IMMIS
         {
         }
 
+        private void buttonItem10_Click(object sender, EventArgs e) //集中器管理
+        {
+            ShowTitle(ribbonBar6, 5);
+            if (comboBox9.SelectedIndex < 0)
+                comboBox9.SelectedIndex = 0;
+            this.button17_Click((object)sender as TextBox, e);
+        }
+
+        private void buttonItem14_Click(object sender, EventArgs e) //定时方案
+        {
+            ShowTitle(ribbonBar9, 8);
+            this.button30_Click((object)sender as TextBox, e);
+        }
+
+        private void button17_Click(object sender, EventArgs e) //集中器查询
+        {
+            AL_Data5.Clear();
+            AL_Data5.AddRange(new string[] { "集中器信息", "集中器号", "类型", "SIM卡号", "区域", "地址", "任务", "任务状态", "定时方案", "生产日期", "安装日期", "备注",
+                "connumber@00000000", "contypename@00000000", "sim@00000000", "areaname@00000000", "address@00000000", "isplanname@00000000",
+                "planstatename@00000000", "planname@00000000", "scdate@00000004", "azdate@00000004", "etc@00000000" });
+            AF.TitleDataGridView(dataGridView6, tabItem6, toolStripStatusLabel7, toolStripProgressBar7, statusStrip7, AL_Data5, AppFun.i_Con_DWType2);
+
+            str_M_SQL = "select t1.connumber, case t1.contype when 0 then 'MBUS' when 2 then 'DTU' when 3 then 'GPRSM' else '' end as contypename, t1.sim, t2.name as areaname, t1.address, "
+                + "case t1.isplan when 1 then '校时' when 2 then '抄表' when 3 then '下载档案' else '无' end as isplanname, "
+                + "case when t1.isplan = 0 then '' when t1.planstate = 0 then '待执行' else '已完成' end as planstatename, t4.planname, t1.scdate, t1.azdate, t1.etc "
+                + "from tb_concentrator t1 left join tb_areas t2 on t1.areaid = t2.id left join tb_GivingPlan t3 on t1.conid = t3.ConcentratorID "
+                + "left join tb_timingplan t4 on t3.planid = t4.id where t1.companyid = ?";
+            AL_M_Param.Add(DBOperation.i_Con_CompanyID);
+            if (textBox3.Text.Trim() != "")
+            {
+                str_M_SQL += " and t1.connumber = ?";
+                AL_M_Param.Add(textBox3.Text.Trim());
+            }
+            str_M_SQL += " order by t1.conid";
+            ShowDBData(dataGridView6, toolStripStatusLabel7, toolStripProgressBar7);
+        }
+
+        private void dataGridView6_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data5);
+        }
+
+        private void button16_Click(object sender, EventArgs e) //添加集中器
+        {
+            if (ShowDialogForm(new Form_Con(), DBOperation.i_Con_Add))
+                this.button17_Click((object)sender as TextBox, e);
+        }
+
+        private bool ShowDialogForm(Form Frm_Ope, int i_OpeType)
+        {
+            DBOperation.b_M_IsSave = false;
+            DBOperation.i_OpeType = i_OpeType;
+            Frm_Ope.Owner = this;
+            Frm_Ope.ShowDialog();
+            return Frm_Ope.DialogResult == DialogResult.Cancel && DBOperation.b_M_IsSave;
+        }
+
+        private void ModifyCon(object sender, EventArgs e) //集中器修改
+        {
+            DBOperation DB_M_Ope = new DBOperation();
+
+            if (dataGridView6.RowCount == 0) //对当前集中器进行选择
+            {
+                MessageBox.Show("数据为空,不能修改", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (!DB_M_Ope.GetConID(dataGridView6.Rows[dataGridView6.CurrentRow.Index].Cells[2].Value.ToString(), ref DBOperation.i_M_ModifyID))
+                return;
+
+            if (ShowDialogForm(new Form_Con(), DBOperation.i_Con_Modify))
+                this.button17_Click((object)sender as TextBox, e);
+        }
+
+        private void button15_Click(object sender, EventArgs e) //修改集中器
+        {
+            this.ModifyCon((object)sender as TextBox, e);
+        }
+
+        private void button20_Click(object sender, EventArgs e) //删除集中器
+        {
+            string str_ConNumber = "";
+            int i_ConID = 0;
+            DBOperation DB_M_Ope = new DBOperation();
+
+            if (dataGridView6.RowCount == 0)
+                return;
+
+            str_ConNumber = dataGridView6.Rows[dataGridView6.CurrentRow.Index].Cells[2].Value.ToString();
+            if (DB_M_Ope.JudgeConmber(str_ConNumber))
+            {
+                MessageBox.Show("此集中器已配置表具,不能删除!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (!DB_M_Ope.GetConID(str_ConNumber, ref i_ConID))
+                return;
+
+            if (MessageBox.Show("确定要将集中器: " + str_ConNumber + " 删除吗?",
+                "系统提示", MessageBoxButtons.OKCancel,
+                MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
+                return;
+
+            if (DB_M_Ope.DBOperations("delete tb_concentrator where conid = ? and companyid = ?", "集中器删除",
+                new object[] { i_ConID, DBOperation.i_Con_CompanyID })
+                && DB_M_Ope.ModifyTimingID(i_ConID, 0))
+                this.button17_Click((object)sender as TextBox, e);
+        }
+
+        private void button30_Click(object sender, EventArgs e) //定时方案查询
+        {
+            AL_Data6.Clear();
+            AL_Data6.AddRange(new string[] { "定时方案信息", "方案ID", "方案名称", "星期", "时间", "备注",
+                "id@00000000", "planname@00000000", "week@00000000", "time@00000000", "etc@00000000" });
+            AF.TitleDataGridView(dataGridView7, tabItem8, toolStripStatusLabel8, toolStripProgressBar8, statusStrip8, AL_Data6, AppFun.i_Con_DWType1);
+
+            str_M_SQL = "select * from tb_timingplan where companyid = ? and planname like ? order by id";
+            AL_M_Param.Add(DBOperation.i_Con_CompanyID);
+            AL_M_Param.Add("%" + textBox4.Text.Trim() + "%");
+            ShowDBData(dataGridView7, toolStripStatusLabel8, toolStripProgressBar8);
+        }
+
+        private void dataGridView7_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data6);
+        }
+
+        private void button24_Click(object sender, EventArgs e) //添加定时方案
+        {
+            if (ShowDialogForm(new Form_Timing(), DBOperation.i_Con_Add))
+                this.button30_Click((object)sender as TextBox, e);
+        }
+
+        private void button26_Click(object sender, EventArgs e) //删除定时方案
+        {
+            int i_TimeID = 0;
+            DBOperation DB_M_Ope = new DBOperation();
+
+            if (dataGridView7.RowCount == 0)
+                return;
+
+            i_TimeID = Convert.ToInt32(dataGridView7.Rows[dataGridView7.CurrentRow.Index].Cells[0].Value);
+            if (DB_M_Ope.JudgeTimeID(i_TimeID))
+            {
+                MessageBox.Show("此定时方案已被集中器使用,不能删除!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (MessageBox.Show("确定要将定时方案: " + dataGridView7.Rows[dataGridView7.CurrentRow.Index].Cells[1].Value.ToString() + " 删除吗?",
+                "系统提示", MessageBoxButtons.OKCancel,
+                MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
+                return;
+
+            if (DB_M_Ope.DBOperations("delete tb_timingplan where id = ? and companyid = ?", "定时方案删除",
+                new object[] { i_TimeID, DBOperation.i_Con_CompanyID }))
+                this.button30_Click((object)sender as TextBox, e);
+        }
+
+        private void buttonItem11_Click(object sender, EventArgs e) //表具管理
+        {
+            DBOperation DBO = new DBOperation();
+            ShowTitle(ribbonBar8, 6);
+
+            DBO.GetTreeList();
+            DBO.GetTreeComboBoxN(comboBox5, comboBox6, comboBox7);
+            DBO.GetConList();
+            comboBox8.Items.Clear();
+            comboBox8.Items.Add("全部集中器");
+            comboBox8.Items.AddRange(DBOperation.str_M_ConCode.ToArray());
+            comboBox8.SelectedIndex = 0;
+
+            // cb_COM reloads the list on every index change, so its items are set before one selection.
+            if (cb_COM.Items.Count == 0)
+            {
+                cb_COM.Items.Add("全部");
+                cb_COM.Items.AddRange(Form_Meter.str_M_Channel);
+            }
+            if (cb_COM.SelectedIndex == 0)
+                this.button27_Click((object)sender as TextBox, e);
+            else
+                cb_COM.SelectedIndex = 0;
+        }
+
+        private void buttonItem13_Click(object sender, EventArgs e) //用户管理
+        {
+            ShowTitle(ribbonBar9, 7);
+            this.button36_Click((object)sender as TextBox, e);
+        }
+
+        private string CaseText(string str_Col, string[] str_Text)
+        {
+            string str_Case = "case " + str_Col;
+            for (int i = 0; i < str_Text.Length; i++)
+                str_Case += " when " + i + " then '" + str_Text[i] + "'";
+            return str_Case + " else '' end";
+        }
+
+        private void button27_Click(object sender, EventArgs e) //表具查询
+        {
+            DBOperation DBO = new DBOperation();
+
+            AL_Data7.Clear();
+            AL_Data7.AddRange(new string[] { "表具信息", "表号", "集中器号", "用户名", "区域", "地址", "类型", "协议", "通道", "水价",
+                "抄表任务", "任务状态", "阀门任务", "阀门状态", "生产日期", "安装日期", "备注",
+                "meterno@00000000", "connumber@00000000", "username@00000000", "areaid@00000020", "address@00000000",
+                "mtype@00000000", "ptype@00000000", "channel@00000000", "pricename@00000000", "plan1@00000000",
+                "state1@00000000", "plan2@00000000", "state2@00000000", "scdate@00000004", "azdate@00000004", "etc@00000000" });
+            AF.TitleDataGridView(dataGridView8, tabItem9, toolStripStatusLabel9, toolStripProgressBar9, statusStrip9, AL_Data7, AppFun.i_Con_DWType2);
+
+            str_M_SQL = "select t1.meterno, t2.connumber, t3.username, t1.areaid, t1.address, "
+                + CaseText("t1.metertype", Form_Meter.str_M_Type) + " as mtype, "
+                + CaseText("t1.protocol", Form_Meter.str_M_Protocol) + " as ptype, "
+                + CaseText("t1.channelid - 1", Form_Meter.str_M_Channel) + " as channel, t4.pricename, "
+                + "case t1.isplan when 1 then '点抄' else '' end as plan1, "
+                + "case when t1.isplan = 0 then '' when t1.planstate = 1 then '已完成' else '待执行' end as state1, "
+                + CaseText("t1.tapplan", new string[] { "开阀", "关阀", "重置", "", "校时" }) + " as plan2, "
+                + "case t1.tapplanstate when 1 then '已完成' else '待执行' end as state2, t1.scdate, t1.azdate, t1.etc "
+                + "from tb_meter t1 left join tb_concentrator t2 on t2.conid = t1.conid "
+                + "left join tb_user t3 on t3.userid = t1.userid left join tb_pricetype t4 on t4.pricetypeid = t1.brate "
+                + "where t1.companyid = ? and t1.meterno like ?" + DBO.GetAreaCode(comboBox5, comboBox6, comboBox7);
+            AL_M_Param.Add(DBOperation.i_Con_CompanyID);
+            AL_M_Param.Add("%" + textBox5.Text.Trim() + "%");
+            if (comboBox8.SelectedIndex > 0)
+            {
+                str_M_SQL += " and t2.connumber = ?";
+                AL_M_Param.Add(comboBox8.Text);
+            }
+            if (cb_COM.SelectedIndex > 0)
+            {
+                str_M_SQL += " and t1.channelid = ?";
+                AL_M_Param.Add(cb_COM.SelectedIndex);
+            }
+            str_M_SQL += " order by t1.meterno";
+            this.ShowDBData(dataGridView8, toolStripStatusLabel9, toolStripProgressBar9);
+        }
+
+        private void button28_Click(object sender, EventArgs e) //添加表具
+        {
+            if (ShowDialogForm(new Form_Meter(), DBOperation.i_Con_Add))
+                this.button27_Click((object)sender as TextBox, e);
+        }
+
+        private void button36_Click(object sender, EventArgs e) //用户查询
+        {
+            AL_Data8.Clear();
+            AL_Data8.AddRange(new string[] { "用户信息", "用户ID", "用户号", "用户名", "电话", "手机", "地址", "房屋类型", "备注",
+                "userid@00000000", "userno@00000000", "username@00000000", "phone@00000000", "mobile@00000000",
+                "address@00000000", "htype@00000000", "etc@00000000" });
+            AF.TitleDataGridView(dataGridView9, tabItem10, toolStripStatusLabel10, toolStripProgressBar10, statusStrip10, AL_Data8, AppFun.i_Con_DWType1);
+
+            str_M_SQL = "select userid, userno, username, phone, mobile, address, " + CaseText("housetype", Form_User.str_M_HouseType)
+                + " as htype, etc from tb_user where companyid = ? and userno like ? and username like ? order by userid";
+            AL_M_Param.Add(DBOperation.i_Con_CompanyID);
+            AL_M_Param.Add("%" + textBox6.Text.Trim() + "%");
+            AL_M_Param.Add("%" + textBox7.Text.Trim() + "%");
+            this.ShowDBData(dataGridView9, toolStripStatusLabel10, toolStripProgressBar10);
+        }
+
+        private void button32_Click(object sender, EventArgs e) //添加用户
+        {
+            if (ShowDialogForm(new Form_User(), DBOperation.i_Con_Add))
+                this.button36_Click((object)sender as TextBox, e);
+        }
+
+        private void button35_Click(object sender, EventArgs e) //删除用户
+        {
+            DBOperation DB_M_Ope = new DBOperation();
+
+            if (dataGridView9.CurrentRow == null)
+                return;
+
+            int i_M_UserID = Convert.ToInt32(dataGridView9.CurrentRow.Cells[0].Value);
+            if (DB_M_Ope.JudgeUserID(i_M_UserID))
+            {
+                MessageBox.Show("此用户已有表具,不能删除!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (MessageBox.Show("确定要将用户: " + dataGridView9.CurrentRow.Cells[2].Value.ToString() + " 删除吗?",
+                "系统提示", MessageBoxButtons.OKCancel,
+                MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
+                return;
+
+            if (DB_M_Ope.DBOperations("delete tb_user where userid = ? and companyid = ?", "用户删除",
+                new object[] { i_M_UserID, DBOperation.i_Con_CompanyID }))
+                this.button36_Click((object)sender as TextBox, e);
+        }
+
+        private void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            new DBOperation().GetAreas2(comboBox5, comboBox6, comboBox7);
+        }
+
+        private void comboBox6_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            new DBOperation().GetAreas3(comboBox5, comboBox6, comboBox7);
+        }
+
+        private void dataGridView8_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data7);
+        }
+
+        private void dataGridView9_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data8);
+        }
+
+        #region *** 抄表数据
+        private void buttonItem7_Click(object sender, EventArgs e)
+        {
+            ShowTitle(ribbonBar4, 3);
+
+            DBOperation DBO = new DBOperation();
+            DBO.GetTreeList();
+            DBO.GetTreeComboBoxN(comboBox2, comboBox3, comboBox4);
+            comboBox10.SelectedIndex = 0;
+        }
+
+        private void comboBox2_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            new DBOperation().GetAreas2(comboBox2, comboBox3, comboBox4);
+        }
+
+        private void comboBox3_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            new DBOperation().GetAreas3(comboBox2, comboBox3, comboBox4);
+        }
+
+        private void button2_Click(object sender, EventArgs e)//查询抄表数据
+        {
+            int i_Type = DBOperation.i_Con_WMeter;
+            if (comboBox10.SelectedIndex < 0 || comboBox2.SelectedIndex < 0)
+                return;
+            if (comboBox10.SelectedIndex == 1)
+                i_Type = DBOperation.i_Con_HMeter;
+            if (comboBox10.SelectedIndex == 2)
+                i_Type = DBOperation.i_Con_LMeter;
+
+            DBOperation DBO = new DBOperation();
+            str_M_SQL = @"select t0.*, t1.meterno, t1.areaid, t1.address, t1.etc, t2.connumber, t3.username
+                from tb_sale t0 inner join tb_meter t1 on t0.meterid = t1.meterid
+                left join tb_concentrator t2 on t1.conid = t2.conid
+                left join tb_user t3 on t1.userid = t3.userid
+                where t0.companyid = ? and t1.metertype = ? and t0.writedate >= ? and t0.writedate < ?"
+                + DBO.GetAreaCode(comboBox2, comboBox3, comboBox4) + " order by t0.writedate desc";
+            AL_M_Param.Add(DBOperation.i_Con_CompanyID);
+            AL_M_Param.Add(i_Type);
+            AL_M_Param.Add(dateTimePicker1.Value.Date);
+            AL_M_Param.Add(dateTimePicker2.Value.Date.AddDays(1));
+            ShowDBData(dataGridView3, toolStripStatusLabel4, toolStripProgressBar4);
+        }
+
+        private void dataGridView3_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data3);
+        }
+        #endregion
+
+        #region *** 充值记录
+        private void buttonItem9_Click(object sender, EventArgs e)
+        {
+            ShowTitle(ribbonBar5, 4);
+            button12_Click(sender, e);
+        }
+
+        private void button12_Click(object sender, EventArgs e)//查询充值记录
+        {
+            AL_Data4.Clear();
+            AL_Data4.AddRange(new string[] { "充值记录", "表号", "用户名", "价格名称", "充值次数", "充值量", "价格", "金额", "充值时间", "状态",
+                "meterno@00000000", "username@00000000", "pricename@00000000", "chargetimes@00000000", "salevalue@00000009",
+                "price@00000005", "salemoney@00000005", "chargedatetime@00000004", "chargestate@00000000" });
+            AF.TitleDataGridView(dataGridView5, tabItem1, toolStripStatusLabel6, toolStripProgressBar6, statusStrip6, AL_Data4, AppFun.i_Con_DWType1);
+
+            str_M_SQL = @"select t1.meterno, t3.username, t4.pricename, t0.chargetimes, t0.salevalue, t0.price, t0.salemoney, t0.chargedatetime,
+                case t0.chargetype when 0 then '待执行' when 1 then '已完成' end as chargestate
+                from tb_charge t0 left join tb_meter t1 on t0.meterid = t1.meterid
+                left join tb_user t3 on t0.userid = t3.userid
+                left join tb_pricetype t4 on t0.pricetypeid = t4.pricetypeid
+                where t0.companyid = ? and t0.chargedatetime >= ? and t0.chargedatetime < ?";
+            AL_M_Param.Add(DBOperation.i_Con_CompanyID);
+            AL_M_Param.Add(dateTimePicker4.Value.Date);
+            AL_M_Param.Add(dateTimePicker3.Value.Date.AddDays(1));
+            if (textBox1.Text.Trim() != "")
+            {
+                str_M_SQL += " and t1.meterno like ?";
+                AL_M_Param.Add("%" + textBox1.Text.Trim() + "%");
+            }
+            if (textBox2.Text.Trim() != "")
+            {
+                str_M_SQL += " and t3.username like ?";
+                AL_M_Param.Add("%" + textBox2.Text.Trim() + "%");
+            }
+            str_M_SQL += " order by t0.chargedatetime desc";
+            ShowDBData(dataGridView5, toolStripStatusLabel6, toolStripProgressBar6);
+        }
+
+        private void dataGridView5_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
+        {
+            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data4);
+        }
+        #endregion
+
+        #region *** 区域
+        private void 展开ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            treeView1.ExpandAll();
+        }
+
+        private void 收起ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            treeView1.CollapseAll();
+        }
+
+        private void button7_Click(object sender, EventArgs e)//添加小区
+        {
+            AddTree(DBOperation.i_Con_Tree1, "小区");
+        }
+
+        private void button8_Click(object sender, EventArgs e)//添加楼栋
+        {
+            AddTree(DBOperation.i_Con_Tree2, "楼栋");
+        }
+
+        private void button9_Click(object sender, EventArgs e)//添加单元
+        {
+            AddTree(DBOperation.i_Con_Tree3, "单元");
+        }
+
+        /// <summary>
+        /// The parent is the selected node, or its ancestor, at the level above i_Type.
+        /// </summary>
+        private void AddTree(int i_Type, string str_Title)
+        {
+            DBOperation DB_M_Ope = new DBOperation();
+            int i_ID = 0;
+            int i_Value = 0;
+            int i_PID = 0;
+            TreeNode tn = treeView1.SelectedNode;
+
+            while (tn != null && tn.Level > i_Type - 2)
+                tn = tn.Parent;
+            if (i_Type > DBOperation.i_Con_Tree1)
+            {
+                if (tn == null || tn.Level != i_Type - 2)
+                {
+                    MessageBox.Show("请先选择" + (i_Type == DBOperation.i_Con_Tree2 ? "小区" : "楼栋") + "!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return;
+                }
+                i_PID = GetNodeValue(tn);
+            }
+
+            string str_Name = Microsoft.VisualBasic.Interaction.InputBox("请输入" + str_Title + "名称:", "添加" + str_Title, "", -1, -1).Trim();
+            if (str_Name == "")
+            {
+                MessageBox.Show(str_Title + "名称不能为空!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (!DB_M_Ope.GetOleMaxID("tb_areacode", "id", ref i_ID) || !DB_M_Ope.GetOleMaxID("tb_areacode", "value", ref i_Value))
+                return;
+            bool b_OK = DB_M_Ope.DBOperationN("insert into tb_areacode(id, companyid, p_id, text, value, type) values(?, ?, ?, ?, ?, ?)",
+                i_ID, DBOperation.i_Con_CompanyID, i_PID, str_Name, i_Value, i_Type);
+            if (b_OK && i_Type == DBOperation.i_Con_Tree1)
+            {
+                b_OK = DB_M_Ope.GetOleMaxID("tb_areas", "id", ref i_ID)
+                    && DB_M_Ope.DBOperationN("insert into tb_areas(id, companyid, name) values(?, ?, ?)", i_ID, DBOperation.i_Con_CompanyID, str_Name);
+            }
+            ShowTreeResult(b_OK, "添加" + str_Title);
+        }
+
+        private void 修改ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            DBOperation DB_M_Ope = new DBOperation();
+            int i_ID = 0;
+            TreeNode tn = treeView1.SelectedNode;
+            if (tn == null)
+            {
+                MessageBox.Show("请先选择要修改的节点!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            string str_Name = Microsoft.VisualBasic.Interaction.InputBox("请输入新名称:", "修改", tn.Text, -1, -1).Trim();
+            if (str_Name == "")
+            {
+                MessageBox.Show("名称不能为空!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            bool b_OK = DB_M_Ope.DBOperationN("update tb_areacode set text = ? where companyid = ? and value = ?", str_Name, DBOperation.i_Con_CompanyID, GetNodeValue(tn));
+            if (b_OK && tn.Level == 0)
+            {
+                b_OK = DB_M_Ope.GetAreasID(tn.Text, ref i_ID) && DB_M_Ope.ModifyAreas(i_ID, str_Name);
+            }
+            ShowTreeResult(b_OK, "修改");
+        }
+
+        private void 删除ToolStripMenuItem_Click(object sender, EventArgs e)
+        {
+            string[] str_Tree = { "", "", "" };
+            TreeNode tn = treeView1.SelectedNode;
+            if (tn == null)
+            {
+                MessageBox.Show("请先选择要删除的节点!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                return;
+            }
+
+            if (MessageBox.Show("确定要将 " + tn.Text + " 删除吗?",
+               "系统提示", MessageBoxButtons.OKCancel,
+               MessageBoxIcon.Question, MessageBoxDefaultButton.Button2) != DialogResult.OK)
+                return;
+
+            for (TreeNode t = tn; t != null; t = t.Parent)
+                str_Tree[t.Level] = t.Text;
+            ShowTreeResult(new DBOperation().DeleteTree(tn.Level, str_Tree[0], str_Tree[1], str_Tree[2]), "删除");
+        }
+
+        private void ShowTreeResult(bool b_OK, string str_Title)
+        {
+            if (b_OK)
+                MessageBox.Show(str_Title + "成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
+            else
+                MessageBox.Show(str_Title + "失败!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            ShowAllTree();
+        }
+
+        private int GetNodeValue(TreeNode tn)
+        {
+            DBOperation DBO = new DBOperation();
+            int i_Value = 0;
+            if (tn.Level == 0)
+                DBO.GerTreeValue1(tn.Text, ref i_Value);
+            if (tn.Level == 1)
+                DBO.GerTreeValue2(GetNodeValue(tn.Parent), tn.Text, ref i_Value);
+            if (tn.Level == 2)
+                DBO.GerTreeValue3(GetNodeValue(tn.Parent), tn.Text, ref i_Value);
+            return i_Value;
+        }
+        #endregion
+
         /// <summary>
         /// Disposes designer components only on an explicit dispose; components stays null when the
         /// form has none.

@@ -228,12 +228,11 @@ namespace DevComponents.DotNetBar
             foreach (TabItem item in Tabs)
             {
                 TabItem it = item;
-                Label l = new Label();
+                Button l = new Button();
                 l.Text = it.Text;
                 l.AutoSize = true;
-                l.Padding = new Padding(6, 4, 6, 3);
+                l.Height = 24;
                 l.Margin = new Padding(0, 0, 1, 0);
-                l.BorderStyle = BorderStyle.FixedSingle;
                 l.BackColor = it == selected ? SystemColors.Window : SystemColors.Control;
                 l.Click += delegate { selected = it; Build(); it.RaiseClick(); };
                 header.Controls.Add(l);
