@@ -16,6 +16,7 @@ namespace IMMIS.Tests
         protected readonly List<string> Messages = new List<string>();
         readonly Queue<DialogResult> answers = new Queue<DialogResult>();
         Action<Form> onDialog;
+        Exception dialogError;
         readonly List<Form> seen = new List<Form>();
         readonly Timer timer = new Timer();
 
@@ -28,6 +29,7 @@ namespace IMMIS.Tests
             }
             Sql("delete from tb_operator where operatorid <> 1");
             DBOperation.b_M_IsSave = false;
+            Current = this;
             timer.Interval = 30;
             timer.Tick += Answer;
             timer.Start();
@@ -63,10 +65,21 @@ namespace IMMIS.Tests
                     Messages.Add(Field<string>(f, "msgbox_text"));
                     f.DialogResult = answers.Count > 0 ? answers.Dequeue() : DialogResult.OK;
                 }
-                else if (f.Modal && !seen.Contains(f) && onDialog != null)
+                else if (f.Modal && Field<bool>(f, "shown_raised") && !seen.Contains(f) && onDialog != null)
                 {
                     seen.Add(f);
-                    onDialog(f);
+                    f.BeginInvoke(new Action(() =>
+                    {
+                        try
+                        {
+                            onDialog(f);
+                        }
+                        catch (Exception ex)
+                        {
+                            dialogError = ex;
+                            f.Close();
+                        }
+                    }));
                 }
             }
         }
@@ -89,6 +102,22 @@ namespace IMMIS.Tests
             }
         }
 
+        /// 小区A/楼栋1/单元1 (values 1/2/3) and 小区B/楼栋2 without units (values 4/5).
+        protected static void Areas()
+        {
+            Sql("insert into tb_areacode(id, companyid, p_id, text, value, type) values(1, 1, 0, '小区A', 1, 1), (2, 1, 1, '楼栋1', 2, 2), (3, 1, 2, '单元1', 3, 3), (4, 1, 0, '小区B', 4, 1), (5, 1, 4, '楼栋2', 5, 2)");
+            Sql("insert into tb_areas(id, companyid, name) values(1, 1, '小区A'), (2, 1, '小区B')");
+        }
+
+        /// A concentrator and a meter on it; the meter with its user and price when given.
+        protected static void Meter(int i_ID, string str_No, int i_ConID, int i_Type, int i_AreaID, int i_Channel, int i_UserID, int i_PriceID)
+        {
+            if (Sql("select conid from tb_concentrator where conid = ?", i_ConID) == null)
+                Sql("insert into tb_concentrator(conid, companyid, connumber, contype, areaid) values(?, 1, ?, 0, 1)", i_ConID, "C" + i_ConID);
+            Sql("insert into tb_meter(meterid, companyid, meterno, conid, userid, areaid, metertype, protocol, channelid, brate) values(?, 1, ?, ?, ?, ?, ?, 0, ?, ?)",
+                i_ID, str_No, i_ConID, i_UserID, i_AreaID, i_Type, i_Channel, i_PriceID);
+        }
+
         protected static T Field<T>(object o, string name)
         {
             for (Type t = o.GetType(); t != null; t = t.BaseType)
@@ -99,11 +128,17 @@ namespace IMMIS.Tests
             throw new MissingFieldException(name);
         }
 
+        static TestBase Current;
+
         protected static void Call(object o, string name, params object[] args)
         {
             MethodInfo mi = o.GetType().GetMethods(BindingFlags.Instance | BindingFlags.NonPublic | BindingFlags.Public)
                              .First(m => m.Name == name && m.GetParameters().Length == (args.Length == 0 ? 2 : args.Length));
             mi.Invoke(o, args.Length == 0 ? new object[] { null, EventArgs.Empty } : args);
+            if (Current.dialogError != null)
+            {
+                throw new Exception("dialog", Current.dialogError);
+            }
         }
 
         /// The main window as the program starts it, with its controls reachable by name.
