@@ -11,6 +11,6 @@ if [ -z "$DISPLAY" ]; then
   openbox >/dev/null 2>&1 &
   sleep 1
 fi
-export PATH="$PWD/stubs/shell:$PATH"
+export PATH="$PWD/stubs/shell:$PATH" LANG=zh_CN.UTF-8
 cd src/bin/Debug/net48
 exec mono IMMIS.exe
