@@ -452,7 +452,8 @@ namespace IMMIS
         #region *** 显示函数
         /// <summary>
         /// Runs the query held in str_M_SQL on a worker thread. It then pumps UI messages until the
-        /// worker sets is_M_Finished. str_M_SQL must be set before calling. The SQL text, DS_Data
+        /// worker sets is_M_Finished. str_M_SQL must be set before calling, and the values of its ?
+        /// marks, in order, in AL_M_Param. The SQL text, DS_Data
         /// and both flags are shared, so only one query can be in flight at a time.
         /// </summary>
         private void ShowDBData(DataGridView DGV_Data, ToolStripLabel staticLabel, ToolStripProgressBar toolStripProgressBar)
