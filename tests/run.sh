@@ -8,7 +8,7 @@ fi
 bash stubs/db/setup.sh --reset
 if [ -z "$DISPLAY" ]; then
   Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-  trap "kill $!" EXIT
+  trap "kill $! 2>/dev/null || true" EXIT
   export DISPLAY=:99
   sleep 2
   openbox >/dev/null 2>&1 &
