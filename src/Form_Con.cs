@@ -106,7 +106,7 @@ namespace IMMIS
             if (b_Add && !DBO.GetOleMaxID("tb_concentrator", "conid", ref i_ID))
                 return;
 
-            if (!new DBOperation().DBOperations(b_Add
+            if (!DBO.DBOperations(b_Add
                 ? "insert into tb_concentrator(connumber, contype, sim, scdate, azdate, areaid, address, etc, companyid, conid, isplan, planstate) values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0)"
                 : "update tb_concentrator set connumber = ?, contype = ?, sim = ?, scdate = ?, azdate = ?, areaid = ?, address = ?, etc = ? where companyid = ? and conid = ?", "集中器保存",
                 new object[] { str_ConNumber, i_M_ConType[comboBox1.SelectedIndex], textBox2.Text.Trim(), dateTimePicker1.Value.Date, dateTimePicker2.Value.Date,

@@ -133,7 +133,7 @@ namespace IMMIS
             if (DBOperation.i_OpeType == DBOperation.i_Con_Add && !DBO.GetOleMaxID("tb_meter", "meterid", ref i_ID))
                 return;
 
-            if (new DBOperation().DBOperations(DBOperation.i_OpeType == DBOperation.i_Con_Add
+            if (DBO.DBOperations(DBOperation.i_OpeType == DBOperation.i_Con_Add
                 ? "insert into tb_meter(meterno, conid, userid, areaid, metertype, protocol, channelid, scdate, azdate, address, etc, brate, "
                     + "companyid, meterid, isplan, planstate, tapplan, tapplanstate) values(?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, ?, 0, 0, 0, 0)"
                 : "update tb_meter set meterno = ?, conid = ?, userid = ?, areaid = ?, metertype = ?, protocol = ?, channelid = ?, "

@@ -64,7 +64,7 @@ namespace IMMIS
             if (DBOperation.i_OpeType == DBOperation.i_Con_Add && !DBO.GetOleMaxID("tb_timingplan", "id", ref i_ID))
                 return;
 
-            if (new DBOperation().DBOperations(DBOperation.i_OpeType == DBOperation.i_Con_Add
+            if (DBO.DBOperations(DBOperation.i_OpeType == DBOperation.i_Con_Add
                 ? "insert into tb_timingplan(planname, etc, week, time, companyid, id) values(?, ?, ?, ?, ?, ?)"
                 : "update tb_timingplan set planname = ?, etc = ?, week = ?, time = ? where companyid = ? and id = ?", "定时方案保存",
                 new object[] { str_PlanName, textBox2.Text.Trim(), str_Week, dateTimePicker1.Value.ToString("HH:mm"), DBOperation.i_Con_CompanyID, i_ID }))

@@ -58,7 +58,7 @@ namespace IMMIS
             if (DBOperation.i_OpeType == DBOperation.i_Con_Add && !DBO.GetOleMaxID("tb_user", "userid", ref i_ID))
                 return;
 
-            if (new DBOperation().DBOperations(DBOperation.i_OpeType == DBOperation.i_Con_Add
+            if (DBO.DBOperations(DBOperation.i_OpeType == DBOperation.i_Con_Add
                 ? "insert into tb_user(userno, username, phone, mobile, address, etc, housetype, companyid, userid) values(?, ?, ?, ?, ?, ?, ?, ?, ?)"
                 : "update tb_user set userno = ?, username = ?, phone = ?, mobile = ?, address = ?, etc = ?, housetype = ? where companyid = ? and userid = ?", "用户保存",
                 new object[] { str_UserNo, textBox2.Text.Trim(), textBox3.Text.Trim(), textBox4.Text.Trim(), textBox5.Text.Trim(),
