@@ -14,7 +14,11 @@ static void run(const char *file, char *const argv[])
     if (pid == 0)
     {
         if (fork() == 0)
+        {
+            /* start.sh's zh_CN.UTF-8 may not be a C library locale here; zenity needs a UTF-8 one. */
+            setenv("LC_ALL", "C.UTF-8", 1);
             execvp(file, argv);
+        }
         _exit(0);
     }
     waitpid(pid, NULL, 0);
