@@ -108,21 +108,20 @@ namespace IMMIS
         /// <summary>
         /// Returns the next free integer key as the column maximum plus one. An empty table gives
         /// 1; a maximum of 41 gives 42. Table and column names are inserted into the SQL text as
-        /// given. Open runs outside the try, so a connection failure is thrown to the caller
-        /// instead of showing the message box.
+        /// given. A connection failure shows the message box and returns false.
         /// </summary>
         public bool GetOleMaxID(string str_TableName, string str_ColName, ref int i_ID)
         {
             object obj = null;
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             myCommand.CommandText = "select max(" + str_ColName + ") from " + str_TableName;
             try
             {
+                myConnection.Open();
                 obj = myCommand.ExecuteScalar();
                 if (obj == System.DBNull.Value)
                 {
@@ -158,7 +157,6 @@ namespace IMMIS
         {
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -166,6 +164,7 @@ namespace IMMIS
             myCommand.Parameters.AddWithValue("@Data", str_Data ?? "");
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteScalar() == null)
                 {
                     //数据库中没有该数据
@@ -196,7 +195,6 @@ namespace IMMIS
         {
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -204,6 +202,7 @@ namespace IMMIS
             myCommand.Parameters.AddWithValue("@Data", str_Data ?? "");
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteScalar() == null)
                 {
                     //数据库中没有该数据
@@ -235,13 +234,13 @@ namespace IMMIS
         {
             DBOperation DB = new DBOperation();
             OleDbConnection myConnection = new OleDbConnection(DB.str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             myCommand.CommandText = str_SQL;
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteScalar() == null)
                 {
                     //数据库中没有该数据
@@ -548,7 +547,6 @@ namespace IMMIS
 
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -559,6 +557,7 @@ namespace IMMIS
             }
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteNonQuery() > 0)
                 {
                     MessageBox.Show(str_Title + "成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
@@ -587,7 +586,6 @@ namespace IMMIS
         public bool DBOperationN(string str_SQL, params object[] obj_Param)
         {
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -598,6 +596,7 @@ namespace IMMIS
             }
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteNonQuery() > 0)
                 {
                     return true;
@@ -667,13 +666,13 @@ namespace IMMIS
             str_SQL = "delete tb_areas where companyid=" + i_Con_CompanyID.ToString() + " and id=" + i_ID.ToString();
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             myCommand.CommandText = str_SQL;
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteNonQuery() > 0)
                 {
                     return true;
@@ -703,7 +702,6 @@ namespace IMMIS
             str_SQL = "update tb_areas set name = ? where companyid=" + i_Con_CompanyID.ToString() + " and id=" + i_ID.ToString();
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -711,6 +709,7 @@ namespace IMMIS
             myCommand.Parameters.AddWithValue("@Name", str_Tree1 ?? "");
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteNonQuery() > 0)
                 {
                     return true;
@@ -799,13 +798,13 @@ namespace IMMIS
             str_SQL = "delete tb_areacode where companyid=" + i_Con_CompanyID.ToString() + " and value=" + i_Value.ToString();
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             myCommand.CommandText = str_SQL;
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteNonQuery() > 0)
                 {
                     return true;
@@ -1434,7 +1433,6 @@ namespace IMMIS
                                            " where companyid=" + i_Con_CompanyID.ToString() + " and connumber=?";
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -1442,6 +1440,7 @@ namespace IMMIS
             myCommand.Parameters.AddWithValue("@ConNumber", str_Connumber ?? "");
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteNonQuery() > 0)
                 {
                     return true;
@@ -1473,13 +1472,13 @@ namespace IMMIS
                                                                                 i_ConID, i_TimingID, 0);
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             myCommand.CommandText = str_SQL;
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteNonQuery() > 0)
                 {
                     return true;
@@ -1506,12 +1505,12 @@ namespace IMMIS
         public bool ModifyTimingID(int i_ConID, int i_TimingID)
         {
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             try
             {
+                myConnection.Open();
                 // A timing ID of 0 means the concentrator's plan is removed and no new one is
                 // written.
                 if (i_TimingID == 0)
@@ -1980,13 +1979,13 @@ namespace IMMIS
         {
             DBOperation DB = new DBOperation();
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
             int i_ID = 0;
             try
             {
+                myConnection.Open();
                 // The new ChargeID is the current maximum plus one, read in a separate query on
                 // another connection before the insert runs. If tb_Charge is empty, the ID is 1.
                 if (!DB.GetOleMaxID("tb_Charge", "ChargeID", ref i_ID))
@@ -2063,7 +2062,6 @@ namespace IMMIS
             object obj = null;
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -2074,6 +2072,7 @@ namespace IMMIS
             myCommand.CommandText = "select max(chargeid) as chargeid from tb_charge where meterid=" + i_MeterID.ToString() + " and chargetype=" + i_Con_ChargeFin.ToString();
             try
             {
+                myConnection.Open();
                 obj = myCommand.ExecuteScalar();
                 if (obj == System.DBNull.Value)
                 {
@@ -2107,7 +2106,6 @@ namespace IMMIS
         {
 
             OleDbConnection myConnection = new OleDbConnection(str_M_DBConnect);
-            myConnection.Open();
 
             OleDbCommand myCommand = new OleDbCommand();
             myCommand.Connection = myConnection;
@@ -2116,6 +2114,7 @@ namespace IMMIS
             myCommand.CommandText = "select max(chargeid) as chargeid from tb_charge where meterid=" + i_MeterID.ToString() + " and chargetype=" + i_Con_ChargeNot.ToString();
             try
             {
+                myConnection.Open();
                 if (myCommand.ExecuteScalar() == System.DBNull.Value)
                 {
                     return true;

@@ -59,6 +59,7 @@ namespace IMMIS
       
         bool is_M_Finished = false;
         bool is_M_IsOK = false;
+        bool is_M_Busy = false;
 
         TreeNode tr;
         TreeNode childNode;
@@ -458,6 +459,14 @@ namespace IMMIS
         /// </summary>
         private void ShowDBData(DataGridView DGV_Data, ToolStripLabel staticLabel, ToolStripProgressBar toolStripProgressBar)
         {
+            // A query that a click starts through the DoEvents below, while this one runs, is
+            // dropped with its parameters; it would reuse the flags and DS_Data of this one.
+            if (is_M_Busy)
+            {
+                AL_M_Param.Clear();
+                return;
+            }
+            is_M_Busy = true;
             this.Cursor = Cursors.WaitCursor;
             staticLabel.Text = "数据查询中,请稍候...";
             toolStripProgressBar.Visible = true;
@@ -489,6 +498,7 @@ namespace IMMIS
             // true would make the wait loop exit at once.
             is_M_IsOK = false;
             is_M_Finished = false;
+            is_M_Busy = false;
             AF.SataticDataGriew(DGV_Data, staticLabel);
 
             // Only a grid with at least one row accepts a first displayed row index of 0.

@@ -56,7 +56,6 @@ namespace IMMIS
 
             //主体处理过程
             OleDbConnection testConnection = new OleDbConnection(DB_M_Ope.str_M_DBConnect);
-            testConnection.Open();
             OleDbCommand oleComd = new OleDbCommand();
             oleComd.Connection = testConnection;
             try
@@ -65,6 +64,7 @@ namespace IMMIS
                 // the blocking query runs.
                 this.Cursor = Cursors.WaitCursor;
                 Application.DoEvents();
+                testConnection.Open();
 
                 // The delete is limited to this company's rows. Zero affected rows means no meter
                 // with this ID exists for the company.
@@ -144,17 +144,23 @@ namespace IMMIS
                 {
                     str_MeterNumber = dataGridView8.Rows[i].Cells[2].Value.ToString();
                     if (str_MeterNumber == "")
+                    {
+                        this.Cursor = Cursors.Default;
                         return;
+                    }
 
                     if (!DB_M_Ope.GetMeterID(str_MeterNumber, ref i_M_MeterID)) //得到表具ID
+                    {
+                        this.Cursor = Cursors.Default;
                         return;
+                    }
 
                     OleDbConnection testConnection = new OleDbConnection(DB_M_Ope.str_M_DBConnect);
-                    testConnection.Open();
                     OleDbCommand oleComd = new OleDbCommand();
                     oleComd.Connection = testConnection;
                     try
                     {
+                        testConnection.Open();
                         // Marks the meter with plan i_Con_MeterPlan1 and resets planstate to
                         // i_Con_MeterPlanState0, so any earlier state of the reading task is
                         // cleared.
@@ -165,12 +171,14 @@ namespace IMMIS
                         if (oleComd.ExecuteNonQuery() == 0)
                         {
                             MessageBox.Show("置点抄任务失败!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.Cursor = Cursors.Default;
                             return;
                         }
                     }
                     catch
                     {
                         MessageBox.Show("数据库连接失败,请检查", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Cursor = Cursors.Default;
                         return;
                     }
                     finally
@@ -241,10 +249,16 @@ namespace IMMIS
                 {
                     str_MeterNumber = dataGridView8.Rows[i].Cells[2].Value.ToString();
                     if (str_MeterNumber == "")
+                    {
+                        this.Cursor = Cursors.Default;
                         return;
+                    }
 
                     if (!DB_M_Ope.GetMeterID(str_MeterNumber, ref i_M_MeterID)) //得到表具ID
+                    {
+                        this.Cursor = Cursors.Default;
                         return;
+                    }
 
                     // Valve task codes written to tapplan are open 0, close 1, reset 2 and clock
                     // 4; 3 is not produced here. The checks run in sequence, so the last checked
@@ -259,11 +273,11 @@ namespace IMMIS
                         i_Plan = 4;
 
                     OleDbConnection testConnection = new OleDbConnection(DB_M_Ope.str_M_DBConnect);
-                    testConnection.Open();
                     OleDbCommand oleComd = new OleDbCommand();
                     oleComd.Connection = testConnection;
                     try
                     {
+                        testConnection.Open();
                         // tapplanstate goes back to 0 every time a valve task is queued, whatever
                         // state the previous task had reached.
                         str_M_SQL = string.Format("update tb_meter set tapplan={0}, tapplanstate = {1} where meterid = {2} and companyid = {3}",
@@ -273,12 +287,14 @@ namespace IMMIS
                         if (oleComd.ExecuteNonQuery() == 0)
                         {
                             MessageBox.Show("置阀门任务失败!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.Cursor = Cursors.Default;
                             return;
                         }
                     }
                     catch
                     {
                         MessageBox.Show("数据库连接失败,请检查", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Cursor = Cursors.Default;
                         return;
                     }
                     finally
@@ -529,10 +545,12 @@ namespace IMMIS
                     str_ConNumber = dataGridView6.Rows[i_M_i].Cells[2].Value.ToString();
 
                     if (str_ConNumber == "")
+                    {
+                        this.Cursor = Cursors.Default;
                         return;
-                    // An exception for one concentrator is swallowed and the loop moves on to the
-                    // next row, so the closing success message does not guarantee that every
-                    // checked concentrator was set.
+                    }
+                    // An exception for one concentrator stops the loop with the connection message,
+                    // as a failed ConJC does; the concentrators before it stay set.
                     try
                     {
                         // comboBox9 index 0, 1 and 2 map to i_Con_ConPlan1, 2 and 3. For any other
@@ -549,11 +567,15 @@ namespace IMMIS
                         if (!DB_M_Ope.ConJC(str_ConNumber, i_Temp))
                         {
                             MessageBox.Show("集中器" + comboBox9.Text + "任务设置失败!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.Cursor = Cursors.Default;
                             return;
                         }
                     }
                     catch //异常容错
                     {
+                        MessageBox.Show("数据库连接失败,请检查", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Cursor = Cursors.Default;
+                        return;
                     }
                 }
             }
@@ -598,7 +620,10 @@ namespace IMMIS
                     str_ConNumber = dataGridView6.Rows[i_M_i].Cells[2].Value.ToString();
 
                     if (str_ConNumber == "")
+                    {
+                        this.Cursor = Cursors.Default;
                         return;
+                    }
                     try
                     {
                         // Cancelling writes i_Con_ConPlan0 through the same ConJC call as setting
@@ -607,11 +632,15 @@ namespace IMMIS
                         if (!DB_M_Ope.ConJC(str_ConNumber, i_Temp))
                         {
                             MessageBox.Show("集中器取消设置失败!", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                            this.Cursor = Cursors.Default;
                             return;
                         }
                     }
                     catch //异常容错
                     {
+                        MessageBox.Show("数据库连接失败,请检查", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                        this.Cursor = Cursors.Default;
+                        return;
                     }
                 }
             }
@@ -705,13 +734,13 @@ namespace IMMIS
             //主体处理过程
             DBOperation DB_M_Ope = new DBOperation();
             OleDbConnection testConnection = new OleDbConnection(DB_M_Ope.str_M_DBConnect);
-            testConnection.Open();
             OleDbCommand oleComd = new OleDbCommand();
             oleComd.Connection = testConnection;
             try
             {
                 this.Cursor = Cursors.WaitCursor;
                 Application.DoEvents();
+                testConnection.Open();
 
                 str_M_SQL = string.Format("delete tb_pricetype where pricetypeid={0} and companyid = {1}"
                     , i_M_PriceType, DBOperation.i_Con_CompanyID);
@@ -757,6 +786,10 @@ namespace IMMIS
 
         private void ModifyPrice()
         {
+            // Covers an empty grid or no selected row, as the delete handler does.
+            if (dataGridView4.CurrentRow == null)
+                return;
+
             // Same hand-off as adding a price, but in modify mode and with the current row's price
             // type ID in i_M_ModifyID.
             int i_M_PriceType = Convert.ToInt32(dataGridView4.Rows[dataGridView4.CurrentRow.Index].Cells[0].Value);

@@ -33,13 +33,13 @@ namespace IMMIS
             textBox6.Text = i_PriceRec.ToString();
 
             OleDbConnection testConnection = new OleDbConnection(new DBOperation().str_M_DBConnect);
-            testConnection.Open();
             OleDbCommand oleComd = new OleDbCommand();
             oleComd.Connection = testConnection;
             oleComd.CommandText = "select priceunit from tb_pricetype where pricetypeid = ?";
             oleComd.Parameters.AddWithValue("@PriceTypeID", DBOperation.i_M_ModifyID);
             try
             {
+                testConnection.Open();
                 comboBox1.Text = Convert.ToString(oleComd.ExecuteScalar());
             }
             catch

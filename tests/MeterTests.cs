@@ -96,6 +96,11 @@ namespace IMMIS.Tests
             Field<ComboBox>(f, "comboBox8").SelectedIndex = 0;
             Field<ComboBox>(f, "cb_COM").SelectedIndex = 2;
             Assert.Equal(new[] { "1002" }, Column(g, "表号"));
+            // A user-list click that arrives while the meter query runs is dropped.
+            f.BeginInvoke(new Action(() => { System.Threading.Thread.Sleep(300); Call(f, "button36_Click"); }));
+            Call(f, "button27_Click");
+            Assert.Equal(new[] { "1002" }, Column(g, "表号"));
+            Assert.Equal(0, Grid(f, "dataGridView9").RowCount);
 
             Call(f, "buttonItem13_Click");
             Field<TextBox>(f, "textBox7").Text = "王";

@@ -12,6 +12,7 @@ namespace IMMIS.Tests
         {
             Form_Main f = OpenMain();
             Call(f, "buttonItem17_Click");
+            Call(f, "button3_Click");
             foreach (string[] p in new[] { new[] { "", "2" }, new[] { "居民水价", "abc" }, new[] { "居民水价", "2.5" }, new[] { "居民水价", "3" } })
             {
                 OnDialog(d =>
