@@ -339,8 +339,7 @@ namespace IMMIS
                 return;
             }
             // Only the low 32 bits of WParam are compared; a 64-bit value is truncated, not checked.
-            int num = unchecked((int)m.WParam.ToInt64());
-            if (num != 61728)
+            if (unchecked((int)m.WParam.ToInt64()) != 61728)
             {
                 base.WndProc(ref m);
             }
