@@ -81,7 +81,7 @@ namespace IMMIS
                 MessageBox.Show("表具删除成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 // sender as TextBox is null whenever the sender is not a TextBox, so this call
                 // reloads the meter list without relying on its sender.
-                this.button27_Click((object)sender as TextBox, e);
+                this.button27_Click(sender as TextBox, e);
             }
             catch
             {
@@ -193,7 +193,7 @@ namespace IMMIS
             // Reached only after every checked meter was updated without an early return.
             MessageBox.Show("置点抄任务成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Cursor = Cursors.Default;
-            this.button27_Click((object)sender as TextBox, e);
+            this.button27_Click(sender as TextBox, e);
         }
 
         /// <summary>
@@ -307,12 +307,12 @@ namespace IMMIS
             }
             this.Cursor = Cursors.Default;
             MessageBox.Show("置阀门任务成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
-            this.button27_Click((object)sender as TextBox, e);
+            this.button27_Click(sender as TextBox, e);
         }
 
         private void dataGridView4_DataBindingComplete_1(object sender, DataGridViewBindingCompleteEventArgs e)
         {
-            AF.ShowDefColorDataGridView((object)sender as DataGridView);
+            AF.ShowDefColorDataGridView(sender as DataGridView);
         }
 
         private void buttonItem17_Click(object sender, EventArgs e) //水价设置
@@ -323,7 +323,7 @@ namespace IMMIS
 
         private void dataGridView6_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            this.ModifyCon((object)sender as TextBox, e);
+            this.ModifyCon(sender as TextBox, e);
         }
 
         private void ModifyMeter(object sender, EventArgs e) //表具修改
@@ -356,18 +356,18 @@ namespace IMMIS
             // Any other combination leaves the grid as it was.
             if (Frm_MeterOpe.DialogResult == DialogResult.Cancel
                 && DBOperation.b_M_IsSave)
-                this.button27_Click((object)sender as TextBox, e);
+                this.button27_Click(sender as TextBox, e);
         }
 
         private void button31_Click(object sender, EventArgs e) //表具修改
         {
-            this.ModifyMeter((object)sender as TextBox, e);
+            this.ModifyMeter(sender as TextBox, e);
         }
 
 
         private void dataGridView8_CellDoubleClick(object sender, DataGridViewCellEventArgs e) //行号双击弹出窗口
         {
-            this.ModifyMeter((object)sender as TextBox, e);
+            this.ModifyMeter(sender as TextBox, e);
         }
 
         private void ModifyUser(object sender, EventArgs e) //客户修改
@@ -394,7 +394,7 @@ namespace IMMIS
             FrmUser.ShowDialog();
             if (FrmUser.DialogResult == DialogResult.Cancel
                 && DBOperation.b_M_IsSave)
-                this.button36_Click((object)sender as TextBox, e);
+                this.button36_Click(sender as TextBox, e);
         }
 
         private void ModifyTiming(object sender, EventArgs e) //集中器修改
@@ -417,28 +417,28 @@ namespace IMMIS
             Frm_Timing.ShowDialog();
             if (Frm_Timing.DialogResult == DialogResult.Cancel
                 && DBOperation.b_M_IsSave)
-                this.button30_Click((object)sender as TextBox, e);
+                this.button30_Click(sender as TextBox, e);
         }
 
 
         private void button34_Click(object sender, EventArgs e) //用户修改
         {
-            this.ModifyUser((object)sender as TextBox, e);
+            this.ModifyUser(sender as TextBox, e);
         }
 
         private void dataGridView9_CellDoubleClick(object sender, DataGridViewCellEventArgs e) //用户修改
         {
-            this.ModifyUser((object)sender as TextBox, e);
+            this.ModifyUser(sender as TextBox, e);
         }
 
         private void button25_Click(object sender, EventArgs e) //修改集中器
         {
-            this.ModifyTiming((object)sender as TextBox, e);
+            this.ModifyTiming(sender as TextBox, e);
         }
 
         private void dataGridView7_CellDoubleClick(object sender, DataGridViewCellEventArgs e)
         {
-            this.ModifyTiming((object)sender as TextBox, e);
+            this.ModifyTiming(sender as TextBox, e);
         }
 
         private void button39_Click(object sender, EventArgs e) //查询
@@ -468,7 +468,7 @@ namespace IMMIS
 
         private void dataGridView2_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data2);
+            AF.FormatDataGridView(sender as DataGridView, e, AL_Data2);
         }
 
         private void linkLabel1_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)//全选
@@ -493,14 +493,14 @@ namespace IMMIS
 
         private void textBox5_KeyPress(object sender, KeyPressEventArgs e)
         {
-            AF.InputNumberCharacter((object)sender as TextBox, e);
+            AF.InputNumberCharacter(sender as TextBox, e);
         }
 
         private void cb_COM_SelectedIndexChanged(object sender, EventArgs e)
         {
             // Changing the COM port selection reloads the meter list, passing the combo box as
             // sender.
-            button27_Click((object)cb_COM, e);
+            button27_Click(cb_COM, e);
         }
 
         /// <summary>
@@ -582,7 +582,7 @@ namespace IMMIS
 
             MessageBox.Show("集中器" + comboBox9.Text + "任务设置成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Cursor = Cursors.Default;
-            this.button17_Click((object)sender as TextBox, e);
+            this.button17_Click(sender as TextBox, e);
         }
 
         /// <summary>
@@ -647,7 +647,7 @@ namespace IMMIS
 
             MessageBox.Show("集中器取消任务成功!", "信息提示", MessageBoxButtons.OK, MessageBoxIcon.Information);
             this.Cursor = Cursors.Default;
-            this.button17_Click((object)sender as TextBox, e);
+            this.button17_Click(sender as TextBox, e);
         }
 
         private void comboBox10_SelectedIndexChanged(object sender, EventArgs e)
@@ -661,7 +661,7 @@ namespace IMMIS
             if (comboBox10.SelectedIndex == 2)
                 this.ShowAllMeter(DBOperation.i_Con_LMeter);
 
-            this.button2_Click((object)sender as RadioButton, e);
+            this.button2_Click(sender as RadioButton, e);
         }
 
         private void ribbonTabItem1_Click(object sender, EventArgs e)
@@ -711,7 +711,7 @@ namespace IMMIS
 
         private void dataGridView4_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridViewN((object)sender as DataGridView, e, AL_Data9, 0);
+            AF.FormatDataGridViewN(sender as DataGridView, e, AL_Data9, 0);
 
         }
 
@@ -844,13 +844,13 @@ namespace IMMIS
             ShowTitle(ribbonBar6, 5);
             if (comboBox9.SelectedIndex < 0)
                 comboBox9.SelectedIndex = 0;
-            this.button17_Click((object)sender as TextBox, e);
+            this.button17_Click(sender as TextBox, e);
         }
 
         private void buttonItem14_Click(object sender, EventArgs e) //定时方案
         {
             ShowTitle(ribbonBar9, 8);
-            this.button30_Click((object)sender as TextBox, e);
+            this.button30_Click(sender as TextBox, e);
         }
 
         private void button17_Click(object sender, EventArgs e) //集中器查询
@@ -878,13 +878,13 @@ namespace IMMIS
 
         private void dataGridView6_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data5);
+            AF.FormatDataGridView(sender as DataGridView, e, AL_Data5);
         }
 
         private void button16_Click(object sender, EventArgs e) //添加集中器
         {
             if (ShowDialogForm(new Form_Con(), DBOperation.i_Con_Add))
-                this.button17_Click((object)sender as TextBox, e);
+                this.button17_Click(sender as TextBox, e);
         }
 
         private bool ShowDialogForm(Form Frm_Ope, int i_OpeType)
@@ -910,12 +910,12 @@ namespace IMMIS
                 return;
 
             if (ShowDialogForm(new Form_Con(), DBOperation.i_Con_Modify))
-                this.button17_Click((object)sender as TextBox, e);
+                this.button17_Click(sender as TextBox, e);
         }
 
         private void button15_Click(object sender, EventArgs e) //修改集中器
         {
-            this.ModifyCon((object)sender as TextBox, e);
+            this.ModifyCon(sender as TextBox, e);
         }
 
         private void button20_Click(object sender, EventArgs e) //删除集中器
@@ -945,7 +945,7 @@ namespace IMMIS
             if (DB_M_Ope.DBOperations("delete tb_concentrator where conid = ? and companyid = ?", "集中器删除",
                 new object[] { i_ConID, DBOperation.i_Con_CompanyID })
                 && DB_M_Ope.ModifyTimingID(i_ConID, 0))
-                this.button17_Click((object)sender as TextBox, e);
+                this.button17_Click(sender as TextBox, e);
         }
 
         private void button30_Click(object sender, EventArgs e) //定时方案查询
@@ -963,13 +963,13 @@ namespace IMMIS
 
         private void dataGridView7_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data6);
+            AF.FormatDataGridView(sender as DataGridView, e, AL_Data6);
         }
 
         private void button24_Click(object sender, EventArgs e) //添加定时方案
         {
             if (ShowDialogForm(new Form_Timing(), DBOperation.i_Con_Add))
-                this.button30_Click((object)sender as TextBox, e);
+                this.button30_Click(sender as TextBox, e);
         }
 
         private void button26_Click(object sender, EventArgs e) //删除定时方案
@@ -994,7 +994,7 @@ namespace IMMIS
 
             if (DB_M_Ope.DBOperations("delete tb_timingplan where id = ? and companyid = ?", "定时方案删除",
                 new object[] { i_TimeID, DBOperation.i_Con_CompanyID }))
-                this.button30_Click((object)sender as TextBox, e);
+                this.button30_Click(sender as TextBox, e);
         }
 
         private void buttonItem11_Click(object sender, EventArgs e) //表具管理
@@ -1017,7 +1017,7 @@ namespace IMMIS
                 cb_COM.Items.AddRange(Form_Meter.str_M_Channel);
             }
             if (cb_COM.SelectedIndex == 0)
-                this.button27_Click((object)sender as TextBox, e);
+                this.button27_Click(sender as TextBox, e);
             else
                 cb_COM.SelectedIndex = 0;
         }
@@ -1025,7 +1025,7 @@ namespace IMMIS
         private void buttonItem13_Click(object sender, EventArgs e) //用户管理
         {
             ShowTitle(ribbonBar9, 7);
-            this.button36_Click((object)sender as TextBox, e);
+            this.button36_Click(sender as TextBox, e);
         }
 
         private string CaseText(string str_Col, string[] str_Text)
@@ -1078,7 +1078,7 @@ namespace IMMIS
         private void button28_Click(object sender, EventArgs e) //添加表具
         {
             if (ShowDialogForm(new Form_Meter(), DBOperation.i_Con_Add))
-                this.button27_Click((object)sender as TextBox, e);
+                this.button27_Click(sender as TextBox, e);
         }
 
         private void button36_Click(object sender, EventArgs e) //用户查询
@@ -1100,7 +1100,7 @@ namespace IMMIS
         private void button32_Click(object sender, EventArgs e) //添加用户
         {
             if (ShowDialogForm(new Form_User(), DBOperation.i_Con_Add))
-                this.button36_Click((object)sender as TextBox, e);
+                this.button36_Click(sender as TextBox, e);
         }
 
         private void button35_Click(object sender, EventArgs e) //删除用户
@@ -1124,7 +1124,7 @@ namespace IMMIS
 
             if (DB_M_Ope.DBOperations("delete tb_user where userid = ? and companyid = ?", "用户删除",
                 new object[] { i_M_UserID, DBOperation.i_Con_CompanyID }))
-                this.button36_Click((object)sender as TextBox, e);
+                this.button36_Click(sender as TextBox, e);
         }
 
         private void comboBox5_SelectedIndexChanged(object sender, EventArgs e)
@@ -1139,12 +1139,12 @@ namespace IMMIS
 
         private void dataGridView8_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data7);
+            AF.FormatDataGridView(sender as DataGridView, e, AL_Data7);
         }
 
         private void dataGridView9_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data8);
+            AF.FormatDataGridView(sender as DataGridView, e, AL_Data8);
         }
 
         #region *** 抄表数据
@@ -1194,7 +1194,7 @@ namespace IMMIS
 
         private void dataGridView3_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data3);
+            AF.FormatDataGridView(sender as DataGridView, e, AL_Data3);
         }
         #endregion
 
@@ -1238,7 +1238,7 @@ namespace IMMIS
 
         private void dataGridView5_CellFormatting(object sender, DataGridViewCellFormattingEventArgs e)
         {
-            AF.FormatDataGridView((object)sender as DataGridView, e, AL_Data4);
+            AF.FormatDataGridView(sender as DataGridView, e, AL_Data4);
         }
         #endregion
 
