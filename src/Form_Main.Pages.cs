@@ -397,17 +397,17 @@ namespace IMMIS
                 this.button36_Click(sender as TextBox, e);
         }
 
-        private void ModifyTiming(object sender, EventArgs e) //集中器修改
+        private void ModifyTiming(object sender, EventArgs e) //定时方案修改
         {
             DBOperation DB_M_Ope = new DBOperation();
 
-            if (dataGridView7.RowCount == 0) //对当前集中器进行选择
+            if (dataGridView7.RowCount == 0) //对当前定时方案进行选择
             {
                 MessageBox.Show("数据为空,不能修改", "错误提示", MessageBoxButtons.OK, MessageBoxIcon.Error);
                 return;
             }
 
-            // Concentrators are identified by column 0 directly, unlike meters, which are looked
+            // Timing plans are identified by column 0 directly, unlike meters, which are looked
             // up by the number in column 2.
             DBOperation.i_M_ModifyID = Convert.ToInt32(dataGridView7.Rows[dataGridView7.CurrentRow.Index].Cells[0].Value.ToString());
             DBOperation.b_M_IsSave = false;
@@ -431,7 +431,7 @@ namespace IMMIS
             this.ModifyUser(sender as TextBox, e);
         }
 
-        private void button25_Click(object sender, EventArgs e) //修改集中器
+        private void button25_Click(object sender, EventArgs e) //修改定时方案
         {
             this.ModifyTiming(sender as TextBox, e);
         }
